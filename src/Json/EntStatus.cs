@@ -1,0 +1,8 @@
+namespace EnterpriseClient
+{
+    public enum EntStatus
+    {
+        Failure,
+        Success
+    }
+}

@@ -1,0 +1,9 @@
+namespace EnterpriseClient
+{
+    public enum UiStatus
+    {
+        UserNameOrPwdEmpty,
+        LoginSuccess,
+        LoginFailure
+    }
+}
