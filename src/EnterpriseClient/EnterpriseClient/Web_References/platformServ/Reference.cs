@@ -391,4 +391,211 @@ namespace EnterpriseClient.platformServ {
             }
         }
     }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="BaseEntity", Namespace="http://tempuri.org/")]
+    public partial class BaseEntity : object, global::System.ComponentModel.INotifyPropertyChanged {
+        
+        [field: global::System.NonSerializedAttribute()]
+        public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            global::System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ApplyRequest {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="Apply", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.ApplyRequestBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ApplyRequestBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string messageType;
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string xml;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ApplyResponse {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="ApplyResponse", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.ApplyResponseBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ApplyResponseBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string ApplyResult;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class Apply_V1Request {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="Apply_V1", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.Apply_V1RequestBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class Apply_V1RequestBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string messageType;
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string xml;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class Apply_V1Response {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="Apply_V1Response", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.Apply_V1ResponseBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class Apply_V1ResponseBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string Apply_V1Result;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ExGetRtnInfoRequest {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="ExGetRtnInfo", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.ExGetRtnInfoRequestBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ExGetRtnInfoRequestBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string code;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ExGetRtnInfoResponse {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="ExGetRtnInfoResponse", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.ExGetRtnInfoResponseBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ExGetRtnInfoResponseBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public EnterpriseClient.platformServ.ViewZsAllRtnInfoEntity[] ExGetRtnInfoResult;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ImGetRtnInfoRequest {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="ImGetRtnInfo", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.ImGetRtnInfoRequestBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ImGetRtnInfoRequestBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string code;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class ImGetRtnInfoResponse {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="ImGetRtnInfoResponse", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.ImGetRtnInfoResponseBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class ImGetRtnInfoResponseBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public EnterpriseClient.platformServ.ViewCbecAllRtnInfoEntity[] ImGetRtnInfoResult;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getCmpInfoRequest {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="getCmpInfo", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.getCmpInfoRequestBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class getCmpInfoRequestBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string userName;
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=1)]
+        public string pwd;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getCmpInfoResponse {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Name="getCmpInfoResponse", Namespace="http://tempuri.org/", Order=0)]
+        public EnterpriseClient.platformServ.getCmpInfoResponseBody Body;
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://tempuri.org/")]
+    public partial class getCmpInfoResponseBody {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=0)]
+        public string getCmpInfoResult;
+    }
 }
