@@ -846,7 +846,7 @@ namespace EnterpriseClient
 
                             var consumer = new QueueingBasicConsumer(channel);
                             channel.BasicConsume(queue: loginResult.result.rmqRecvQueue,
-                                                  noAck: false,
+                                                  autoAck: false,
                                                   consumer: consumer);
 
                             bMsgPending = true;
