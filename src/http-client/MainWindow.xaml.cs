@@ -73,6 +73,7 @@ namespace EnterpriseClient
             InitUi();
             //初始化
             InitFromConfig();
+            timer.Elapsed += checkToken;
         }
 
         private void checkToken(object source, ElapsedEventArgs e)
