@@ -379,7 +379,20 @@ namespace EnterpriseClient
 
         private void btnCheckCfg_Click(object sender, RoutedEventArgs e)
         {
+            string strResult = string.Empty;
 
+            //发送、接收前检测的文件夹
+            strResult += string.Format("发送配置检测{0}，文件夹:{1}\r\n", CheckSendConfig() ? "通过" : "未通过", strFilePath);
+            strResult += string.Format("接收配置检测{0}，文件夹:{1}\r\n", CheckReceiveConfig() ? "通过" : "未通过", strFilePath);
+
+            //本地签名时检测IC卡或USBKey
+            if (bIsSign)
+            {
+                strResult += string.Format("IC卡/USBKey检测{0}\r\n", checkIcOrIkey("") ? "通过" : "未通过");
+            }
+
+            txtCheck.Text = strResult;
+            logger.InfoFormat("检测配置:{0}", strResult);
         }
 
         /// <summary>
