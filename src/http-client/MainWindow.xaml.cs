@@ -94,7 +94,7 @@ namespace EnterpriseClient
                     sendThread.Abort();
                     while (true)
                     {
-                        if (sendThread.ThreadState == System.Threading.ThreadState.Aborted)
+                        if (!sendThread.IsAlive)
                         {
                             break;
                         }
@@ -115,7 +115,7 @@ namespace EnterpriseClient
                     receiveThread.Abort();
                     while (true)
                     {
-                        if (receiveThread.ThreadState == System.Threading.ThreadState.Aborted)
+                        if (!receiveThread.IsAlive)
                         {
                             break;
                         }
@@ -280,8 +280,8 @@ namespace EnterpriseClient
         {
             if (bIsReceiving)
             {
-                StopReceive();
                 bIsReceiving = false;
+                StopReceive();
             }
             else
             {
@@ -937,7 +937,7 @@ namespace EnterpriseClient
 
                 while (true)
                 {
-                    if (receiveThread.ThreadState == System.Threading.ThreadState.Stopped)
+                    if (!receiveThread.IsAlive)
                     {
                         logger.Info("线程已完全执行完毕，可以退出服务。");
                         break;
