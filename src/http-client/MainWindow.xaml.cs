@@ -868,15 +868,27 @@ namespace EnterpriseClient
                             {
                                 var ea = consumer.Queue.Dequeue();
 
-                                //get file name from headers.
-                                string sFileName = Encoding.UTF8.GetString((byte[])ea.BasicProperties.Headers["fileName"]);
-
-                                var body = ea.Body;
-                                var message = Encoding.UTF8.GetString(body);
-
+                                string sFileName;
+                                string message;
                                 XmlDocument doc = new XmlDocument();
                                 doc.XmlResolver = null;
-                                doc.LoadXml(message);
+                                try
+                                {
+                                    //get file name from headers.
+                                    sFileName = Encoding.UTF8.GetString((byte[])ea.BasicProperties.Headers["fileName"]);
+
+                                    var body = ea.Body;
+                                    message = Encoding.UTF8.GetString(body);
+
+                                    doc.LoadXml(message);
+                                }
+                                catch (Exception ex) when (!(ex is ThreadAbortException))
+                                {
+                                    //无文件名或不是XML的回执：拒收且不重新入队，否则队列会一直卡在这条消息上
+                                    logger.ErrorFormat("回执无效，已拒收:{0}", ex);
+                                    channel.BasicReject(deliveryTag: ea.DeliveryTag, requeue: false);
+                                    continue;
+                                }
 
                                 //save xml file in local Directory.
                                 string sSavedFilePath = Path.Combine(strReceiveFilePath, DateTime.Now.ToString("yyyy-MM-dd"));
