@@ -528,7 +528,7 @@ namespace EnterpriseClient
             logger.Info("开始测试啦!!");
 
             string wsResult = getUserInfo(loginUser.username, loginUser.password);
-            loginResult = JsonConvert.DeserializeObject<LoginResult>(wsResult);
+            loginResult = JsonConvert.DeserializeObject<LoginResult>(wsResult) ?? new LoginResult();
             if (loginResult != null)
             {
                 if(loginResult.success)
