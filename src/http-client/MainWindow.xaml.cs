@@ -91,6 +91,7 @@ namespace EnterpriseClient
             {
                 if (sendThread != null)
                 {
+                    bIsSending = false;
                     sendThread.Abort();
                     while (true)
                     {
@@ -112,6 +113,7 @@ namespace EnterpriseClient
 
                 if (receiveThread != null)
                 {
+                    bIsReceiving = false;
                     receiveThread.Abort();
                     while (true)
                     {
