@@ -706,6 +706,14 @@ namespace EnterpriseClient
                                 string encTxt = (string)result.Data;
                                 plainTxt = encTxt;
                             }
+                            else
+                            {
+                                throw new Exception(string.Format("签名失败，未发送:{0}，{1}", rawFileName, result.Data));
+                            }
+                        }
+                        else if (bIsSign)
+                        {
+                            throw new Exception(string.Format("IC卡/USBKey检测未通过，未发送:{0}", rawFileName));
                         }
 
                         var factory = new ConnectionFactory();
