@@ -981,6 +981,8 @@ namespace EnterpriseClient
             int totalLength = 0;
             byte[] writeData = Convert.FromBase64String(strCompressed);
             byte[] byteData = new byte[1024];
+            System.Text.Decoder decoder = System.Text.UTF8Encoding.UTF8.GetDecoder();
+            char[] charData = new char[System.Text.UTF8Encoding.UTF8.GetMaxCharCount(byteData.Length)];
             System.IO.Stream stream = new GZipStream(new MemoryStream(writeData), CompressionMode.Decompress);
             int size;
             while (true)
@@ -989,7 +991,7 @@ namespace EnterpriseClient
                 if (size > 0)
                 {
                     totalLength += size;
-                    returnVal.Append(System.Text.UTF8Encoding.UTF8.GetString(byteData, 0, size));
+                    returnVal.Append(charData, 0, decoder.GetChars(byteData, 0, size, charData, 0));
                 }
                 else
                 {
