@@ -31,5 +31,24 @@ namespace EnterpriseClient.Tests
             Assert.DoesNotContain("Pwd123", encrypted);
             Assert.Equal("密码Pwd123", ConfigUtil.Decrypt(encrypted));
         }
+
+        [Fact]
+        public void Encrypt_UsesTheKeyMadeForThisUserNotOneInTheCode()
+        {
+            string encrypted = ConfigUtil.Encrypt("密码Pwd123");
+            string keyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EnterpriseClient", "UserPwd.key");
+            byte[] key = File.ReadAllBytes(keyFile);
+            File.Delete(keyFile);
+            try
+            {
+                // as another user, whose key is made at first use
+                Assert.NotEqual(encrypted, ConfigUtil.Encrypt("密码Pwd123"));
+                Assert.NotEqual("密码Pwd123", ConfigUtil.Decrypt(encrypted));
+            }
+            finally
+            {
+                File.WriteAllBytes(keyFile, key);
+            }
+        }
     }
 }

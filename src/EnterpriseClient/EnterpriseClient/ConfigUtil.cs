@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -11,9 +12,10 @@ namespace EnterpriseClient
     public static class ConfigUtil
     {
         /// <summary>
-        /// 密码加密用的口令
+        /// 密码加密用的密钥文件：首次加密时为当前用户随机生成，保存在其本地应用数据目录中
         /// </summary>
-        private const string CryptKey = "EnterpriseClient";
+        private static readonly string KeyFile = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EnterpriseClient", "UserPwd.key");
 
         public static string GetValueByKey(string key)
         {
@@ -48,20 +50,40 @@ namespace EnterpriseClient
             }
         }
 
+        /// <summary>
+        /// 不是用当前用户的密钥加密的(例如配置文件来自别的电脑)则返回空，需重新输入密码
+        /// </summary>
         public static string Decrypt(string cipherText)
         {
             using (Aes aes = CreateAes())
             using (ICryptoTransform decryptor = aes.CreateDecryptor())
             {
                 byte[] data = Convert.FromBase64String(cipherText);
-                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
+                try
+                {
+                    return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(data, 0, data.Length));
+                }
+                catch (CryptographicException)
+                {
+                    return string.Empty;
+                }
             }
         }
 
         private static Aes CreateAes()
         {
             Aes aes = Aes.Create();
-            byte[] key = Encoding.UTF8.GetBytes(CryptKey);
+            if (!File.Exists(KeyFile))
+            {
+                byte[] newKey = new byte[32];
+                using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+                {
+                    rng.GetBytes(newKey);
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(KeyFile));
+                File.WriteAllBytes(KeyFile, newKey);
+            }
+            byte[] key = File.ReadAllBytes(KeyFile);
             using (SHA256 sha256 = SHA256.Create())
             {
                 aes.Key = sha256.ComputeHash(key);
