@@ -12,7 +12,7 @@ namespace EnterpriseClient
     public static class ConfigUtil
     {
         /// <summary>
-        /// 密码加密用的密钥文件：首次加密时为当前用户随机生成，保存在其本地应用数据目录中
+        /// 密码加密用的密钥文件：首次使用时为当前用户随机生成，保存在其本地应用数据目录中
         /// </summary>
         private static readonly string KeyFile = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "EnterpriseClient", "UserPwd.key");
