@@ -1122,7 +1122,7 @@ namespace EnterpriseClient
                     return bResCertCheck;
                 }
 
-                //证书验证比较 <15>
+                //证书验证比较
                 //证书号
                 string CertID = string.Empty;
                 initEnvMsg = Wrap4Sps.SpcGetCardID(out CertID);
