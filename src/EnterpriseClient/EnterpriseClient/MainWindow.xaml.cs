@@ -375,8 +375,7 @@ namespace EnterpriseClient
         private void xlHomepage_Click(object sender, RoutedEventArgs e)
         {
             Hyperlink link = sender as Hyperlink;
-            ProcessStartInfo p = new ProcessStartInfo(link.NavigateUri.AbsoluteUri);
-            Process.Start(p);
+            Process.Start(new ProcessStartInfo(link.NavigateUri.AbsoluteUri));
         }
 
         private void btnCheckCfg_Click(object sender, RoutedEventArgs e)
@@ -571,8 +570,7 @@ namespace EnterpriseClient
                     return string.Empty;
                 }
 
-                string s = client.UploadString(checkUrl, "post", param);
-                return s;
+                return client.UploadString(checkUrl, "post", param);
             }
         }
 
@@ -689,12 +687,11 @@ namespace EnterpriseClient
                 {
                     foreach (FileInfo file in fileInfos)
                     {
-                        string mfileName = file.FullName;
                         string rawFileName = file.Name;
 
                         XmlDocument theDoc = new XmlDocument();
                         theDoc.XmlResolver = null;
-                        theDoc.Load(mfileName);
+                        theDoc.Load(file.FullName);
                         string plainTxt = theDoc.InnerXml;
 
                         //是否进行签名
@@ -703,8 +700,7 @@ namespace EnterpriseClient
                             var result = SignatureTools.ICSignXmlDocument(KeyPWD, plainTxt);
                             if (result.Success)
                             {
-                                string encTxt = (string)result.Data;
-                                plainTxt = encTxt;
+                                plainTxt = (string)result.Data;
                             }
                             else
                             {
@@ -728,15 +724,11 @@ namespace EnterpriseClient
                             using (var channel = connection.CreateModel())
                             {
                                 //Declare a queue in case it doesn't already exist on the broker
-                                bool queueIsDurable = true;
-
                                 channel.QueueDeclare(queue: loginResult.result.rmqSendQueue,
-                                    durable: queueIsDurable,
+                                    durable: true,
                                     exclusive: false,
                                     autoDelete: false,
                                     arguments: null);
-
-                                string message = plainTxt;
 
                                 //define our IBasicProperties object and set our Persistence bit and also define our Header Dictionary
                                 Dictionary<string, object> headers = new Dictionary<string, object>();
@@ -750,7 +742,7 @@ namespace EnterpriseClient
                                 qBasicProperties.Headers = headers;
 
                                 //Publish a message
-                                var body = Encoding.UTF8.GetBytes(message);
+                                var body = Encoding.UTF8.GetBytes(plainTxt);
 
                                 //note how we are now sending the IBasicProperties instance as a param, we also appoint the routing key here and the message 
                                 channel.BasicPublish(exchange: "",
@@ -887,8 +879,7 @@ namespace EnterpriseClient
                                     //get file name from headers.
                                     sFileName = Encoding.UTF8.GetString((byte[])ea.BasicProperties.Headers["fileName"]);
 
-                                    var body = ea.Body;
-                                    message = Encoding.UTF8.GetString(body);
+                                    message = Encoding.UTF8.GetString(ea.Body);
 
                                     doc.LoadXml(message);
                                 }
